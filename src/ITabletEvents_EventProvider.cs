@@ -501,12 +501,12 @@ namespace wgssSTU
         }
 
          /// <summary>
-         /// Runs Finalize directly, then suppresses the finalizer so the same cleanup does not run
-         /// a second time.
+         /// Runs Finalize through reflection, then suppresses the finalizer so the same cleanup does
+         /// not run a second time.
          /// </summary>
          public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

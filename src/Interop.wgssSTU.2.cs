@@ -25,9 +25,9 @@ namespace wgssSTU
 
     public delegate void ITabletEvents2_onPenDataTimeCountSequenceEventHandler([In, MarshalAs(UnmanagedType.Interface)] IPenDataTimeCountSequence timeCountData);
 
-    public delegate void ITabletEvents2_onPenDataTimeCountSequenceEncryptedEventHandler([In, MarshalAs(UnmanagedType.Interface)] IPenDataEncryptedTimeCountSequence timeCountDataEncrypted);
+    public delegate void ITabletEvents2_onPenDataTimeCountSequenceEncryptedEventHandler([In, MarshalAs(UnmanagedType.Interface)] IPenDataTimeCountSequenceEncrypted timeCountDataEncrypted);
 
-    public delegate void ITabletEvents2_onEncryptionStatusEventHandler([In] EncryptionStatus encryptionStatus);
+    public delegate void ITabletEvents2_onEncryptionStatusEventHandler([In, MarshalAs(UnmanagedType.Interface)] IEncryptionStatus encryptionStatus);
 
     public delegate void ITabletEvents_onGetReportExceptionEventHandler([In, MarshalAs(UnmanagedType.Interface)] ITabletEventsException eventsException);
 
@@ -197,7 +197,7 @@ namespace wgssSTU
 
         public void Dispose()
         {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

@@ -61,7 +61,7 @@ namespace wgssSTU
 
         public void onUnhandledReportData(System.Array A_1)
         {
-            if (m_onUnhandledReportDataDelegate != null) { m_onUnhandledReportDataDelegate(A_1); }
+            if (m_onUnhandledReportDataDelegate != null) { m_onUnhandledReportDataDelegate(ref A_1); }
         }
 
         public void onPenData(IPenData A_1)
@@ -86,7 +86,7 @@ namespace wgssSTU
 
         public void onDevicePublicKey(System.Array A_1)
         {
-            if (m_onDevicePublicKeyDelegate != null) { m_onDevicePublicKeyDelegate(A_1); }
+            if (m_onDevicePublicKeyDelegate != null) { m_onDevicePublicKeyDelegate(ref A_1); }
         }
 
         public void onPenDataTimeCountSequence(IPenDataTimeCountSequence A_1)
