@@ -1,5 +1,5 @@
-// A plain stand-in for a connection point of the signature pad's native COM component: it keeps
-// each advised sink under its own cookie.
+// A plain stand-in for the signature pad and its native COM component: one of the pad's
+// connection points, which keeps each advised sink under its own cookie.
 namespace StandIn
 {
     using System;

@@ -1,5 +1,5 @@
-// A plain stand-in for the objects that the signature pad's native COM component hands to event
-// sinks: each holds what its creator gives.
+// A plain stand-in for the signature pad and its native COM component: the objects that the pad
+// hands to event sinks, each holding what its creator gives.
 namespace StandIn
 {
     using System;
