@@ -163,6 +163,21 @@ namespace wgssSTU.Tests
         }
 
         [Fact]
+        public void DisposingEveryProviderRunsFinalizeWithoutThrowing()
+        {
+            object[] providers =
+            {
+                Provider<ITabletEvents_Event>(new Pad()), Provider<ITabletEvents2_Event>(new Pad()), Provider<IInterfaceEvents_Event>(new Pad()),
+                Provider<IReportHandlerEvents_Event>(new Pad()), Provider<IReportHandlerEvents2_Event>(new Pad()),
+            };
+
+            foreach (object provider in providers)
+            {
+                Assert.Null(Record.Exception(() => ((IDisposable)provider).Dispose()));
+            }
+        }
+
+        [Fact]
         public void AProviderForAnObjectThatIsNoConnectionPointContainerThrowsInvalidCast()
         {
             TargetInvocationException thrown = Assert.Throws<TargetInvocationException>(() => Provider<ITabletEvents2_Event>(new object()));
