@@ -54,54 +54,54 @@ namespace wgssSTU
         /// Every callback below follows one rule: forward the argument unchanged if a delegate is
         /// set, otherwise drop the event silently.
         /// </summary>
-        public void onGetReportException(ITabletEventsException A_1)
+        public void onGetReportException(ITabletEventsException eventsException)
         {
-            if (m_onGetReportExceptionDelegate != null) { m_onGetReportExceptionDelegate(A_1); }
+            if (m_onGetReportExceptionDelegate != null) { m_onGetReportExceptionDelegate(eventsException); }
         }
 
-        public void onUnhandledReportData(System.Array A_1)
+        public void onUnhandledReportData(System.Array reportData)
         {
-            if (m_onUnhandledReportDataDelegate != null) { m_onUnhandledReportDataDelegate(ref A_1); }
+            if (m_onUnhandledReportDataDelegate != null) { m_onUnhandledReportDataDelegate(ref reportData); }
         }
 
-        public void onPenData(IPenData A_1)
+        public void onPenData(IPenData penData)
         {
-            if (m_onPenDataDelegate != null) { m_onPenDataDelegate(A_1); }
+            if (m_onPenDataDelegate != null) { m_onPenDataDelegate(penData); }
         }
 
-        public void onPenDataOption(IPenDataOption A_1)
+        public void onPenDataOption(IPenDataOption penDataOption)
         {
-            if (m_onPenDataOptionDelegate != null) { m_onPenDataOptionDelegate(A_1); }
+            if (m_onPenDataOptionDelegate != null) { m_onPenDataOptionDelegate(penDataOption); }
         }
 
-        public void onPenDataEncrypted(IPenDataEncrypted A_1)
+        public void onPenDataEncrypted(IPenDataEncrypted penDataEncrypted)
         {
-            if (m_onPenDataEncryptedDelegate != null) { m_onPenDataEncryptedDelegate(A_1); }
+            if (m_onPenDataEncryptedDelegate != null) { m_onPenDataEncryptedDelegate(penDataEncrypted); }
         }
 
-        public void onPenDataEncryptedOption(IPenDataEncryptedOption A_1)
+        public void onPenDataEncryptedOption(IPenDataEncryptedOption penDataEncryptedOption)
         {
-            if (m_onPenDataEncryptedOptionDelegate != null) { m_onPenDataEncryptedOptionDelegate(A_1); }
+            if (m_onPenDataEncryptedOptionDelegate != null) { m_onPenDataEncryptedOptionDelegate(penDataEncryptedOption); }
         }
 
-        public void onDevicePublicKey(System.Array A_1)
+        public void onDevicePublicKey(System.Array encryptedData)
         {
-            if (m_onDevicePublicKeyDelegate != null) { m_onDevicePublicKeyDelegate(ref A_1); }
+            if (m_onDevicePublicKeyDelegate != null) { m_onDevicePublicKeyDelegate(ref encryptedData); }
         }
 
-        public void onPenDataTimeCountSequence(IPenDataTimeCountSequence A_1)
+        public void onPenDataTimeCountSequence(IPenDataTimeCountSequence timeCountData)
         {
-            if (m_onPenDataTimeCountSequenceDelegate != null) { m_onPenDataTimeCountSequenceDelegate(A_1); }
+            if (m_onPenDataTimeCountSequenceDelegate != null) { m_onPenDataTimeCountSequenceDelegate(timeCountData); }
         }
 
-        public void onPenDataTimeCountSequenceEncrypted(IPenDataTimeCountSequenceEncrypted A_1)
+        public void onPenDataTimeCountSequenceEncrypted(IPenDataTimeCountSequenceEncrypted timeCountDataEncrypted)
         {
-            if (m_onPenDataTimeCountSequenceEncryptedDelegate != null) { m_onPenDataTimeCountSequenceEncryptedDelegate(A_1); }
+            if (m_onPenDataTimeCountSequenceEncryptedDelegate != null) { m_onPenDataTimeCountSequenceEncryptedDelegate(timeCountDataEncrypted); }
         }
 
-        public void onEncryptionStatus(IEncryptionStatus A_1)
+        public void onEncryptionStatus(IEncryptionStatus encryptionStatus)
         {
-            if (m_onEncryptionStatusDelegate != null) { m_onEncryptionStatusDelegate(A_1); }
+            if (m_onEncryptionStatusDelegate != null) { m_onEncryptionStatusDelegate(encryptionStatus); }
         }
     }
 
@@ -139,7 +139,7 @@ namespace wgssSTU
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
-        public void add_onPenData(wgssSTU.IReportHandlerEvents_onPenDataEventHandler A_1)
+        public void add_onPenData(wgssSTU.IReportHandlerEvents_onPenDataEventHandler handler)
         {
             // Locks on this instance, so every add and remove on one provider runs serially
             // against the shared list and connection point.
@@ -156,7 +156,7 @@ namespace wgssSTU
                 m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
                 // The delegate is stored only after Advise has returned the cookie.
-                sinkHelper.m_onPenDataDelegate = A_1;
+                sinkHelper.m_onPenDataDelegate = handler;
                 // The sink is listed only once it holds a valid cookie, so a later remove can
                 // always Unadvise it.
                 m_aEventSinkHelpers.Add(sinkHelper);
@@ -164,7 +164,7 @@ namespace wgssSTU
             finally { System.Threading.Monitor.Exit(this); }
         }
  
-        public void remove_onPenData(wgssSTU.IReportHandlerEvents_onPenDataEventHandler A_1)
+        public void remove_onPenData(wgssSTU.IReportHandlerEvents_onPenDataEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -181,7 +181,7 @@ namespace wgssSTU
                     // Delegate Equals compares target and method, so a new delegate built from the
                     // same method and object still matches. Only the first matching sink is
                     // removed, because the loop breaks after a match.
-                    if ((sinkHelper.m_onPenDataDelegate != null) && (sinkHelper.m_onPenDataDelegate.Equals(A_1)))
+                    if ((sinkHelper.m_onPenDataDelegate != null) && (sinkHelper.m_onPenDataDelegate.Equals(handler)))
                     {
                         // The sink leaves the list before Unadvise. If Unadvise throws, the list
                         // already no longer holds it.
@@ -209,7 +209,7 @@ namespace wgssSTU
         /// <summary>
         /// Same pattern as add_onPenData; only the delegate field set on the sink differs.
         /// </summary>
-        public void add_onPenDataOption(wgssSTU.IReportHandlerEvents_onPenDataOptionEventHandler A_1)
+        public void add_onPenDataOption(wgssSTU.IReportHandlerEvents_onPenDataOptionEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -219,7 +219,7 @@ namespace wgssSTU
                 System.Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_onPenDataOptionDelegate = A_1;
+                sinkHelper.m_onPenDataOptionDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally { System.Threading.Monitor.Exit(this); }
@@ -228,7 +228,7 @@ namespace wgssSTU
         /// <summary>
         /// Same pattern as remove_onPenData; matching uses m_onPenDataOptionDelegate.
         /// </summary>
-        public void remove_onPenDataOption(wgssSTU.IReportHandlerEvents_onPenDataOptionEventHandler A_1)
+        public void remove_onPenDataOption(wgssSTU.IReportHandlerEvents_onPenDataOptionEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -239,7 +239,7 @@ namespace wgssSTU
                 while (index < numSinkHelpers)
                 {
                     wgssSTU.IReportHandlerEvents_SinkHelper sinkHelper = ((wgssSTU.IReportHandlerEvents_SinkHelper)m_aEventSinkHelpers[index]);
-                    if ((sinkHelper.m_onPenDataOptionDelegate != null) && (sinkHelper.m_onPenDataOptionDelegate.Equals(A_1)))
+                    if ((sinkHelper.m_onPenDataOptionDelegate != null) && (sinkHelper.m_onPenDataOptionDelegate.Equals(handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -255,7 +255,7 @@ namespace wgssSTU
             finally { System.Threading.Monitor.Exit(this); }
         }
  
-        public void add_onPenDataEncrypted(wgssSTU.IReportHandlerEvents_onPenDataEncryptedEventHandler A_1)
+        public void add_onPenDataEncrypted(wgssSTU.IReportHandlerEvents_onPenDataEncryptedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -265,13 +265,13 @@ namespace wgssSTU
                 System.Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_onPenDataEncryptedDelegate = A_1;
+                sinkHelper.m_onPenDataEncryptedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally { System.Threading.Monitor.Exit(this); }
         }
  
-        public void remove_onPenDataEncrypted(wgssSTU.IReportHandlerEvents_onPenDataEncryptedEventHandler A_1)
+        public void remove_onPenDataEncrypted(wgssSTU.IReportHandlerEvents_onPenDataEncryptedEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -282,7 +282,7 @@ namespace wgssSTU
                 while (index < numSinkHelpers)
                 {
                     wgssSTU.IReportHandlerEvents_SinkHelper sinkHelper = ((wgssSTU.IReportHandlerEvents_SinkHelper)m_aEventSinkHelpers[index]);
-                    if ((sinkHelper.m_onPenDataEncryptedDelegate != null) && (sinkHelper.m_onPenDataEncryptedDelegate.Equals(A_1)))
+                    if ((sinkHelper.m_onPenDataEncryptedDelegate != null) && (sinkHelper.m_onPenDataEncryptedDelegate.Equals(handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -298,7 +298,7 @@ namespace wgssSTU
             finally { System.Threading.Monitor.Exit(this); }
         }
  
-        public void add_onPenDataEncryptedOption(wgssSTU.IReportHandlerEvents_onPenDataEncryptedOptionEventHandler A_1)
+        public void add_onPenDataEncryptedOption(wgssSTU.IReportHandlerEvents_onPenDataEncryptedOptionEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -308,13 +308,13 @@ namespace wgssSTU
                 System.Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_onPenDataEncryptedOptionDelegate = A_1;
+                sinkHelper.m_onPenDataEncryptedOptionDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally { System.Threading.Monitor.Exit(this); }
         }
  
-        public void remove_onPenDataEncryptedOption(wgssSTU.IReportHandlerEvents_onPenDataEncryptedOptionEventHandler A_1)
+        public void remove_onPenDataEncryptedOption(wgssSTU.IReportHandlerEvents_onPenDataEncryptedOptionEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -325,7 +325,7 @@ namespace wgssSTU
                 while (index < numSinkHelpers)
                 {
                     wgssSTU.IReportHandlerEvents_SinkHelper sinkHelper = ((wgssSTU.IReportHandlerEvents_SinkHelper)m_aEventSinkHelpers[index]);
-                    if ((sinkHelper.m_onPenDataEncryptedOptionDelegate != null) && (sinkHelper.m_onPenDataEncryptedOptionDelegate.Equals(A_1)))
+                    if ((sinkHelper.m_onPenDataEncryptedOptionDelegate != null) && (sinkHelper.m_onPenDataEncryptedOptionDelegate.Equals(handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -341,7 +341,7 @@ namespace wgssSTU
             finally { System.Threading.Monitor.Exit(this); }
         }
  
-        public void add_onDevicePublicKey(wgssSTU.IReportHandlerEvents_onDevicePublicKeyEventHandler A_1)
+        public void add_onDevicePublicKey(wgssSTU.IReportHandlerEvents_onDevicePublicKeyEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -351,13 +351,13 @@ namespace wgssSTU
                 System.Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_onDevicePublicKeyDelegate = A_1;
+                sinkHelper.m_onDevicePublicKeyDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally { System.Threading.Monitor.Exit(this); }
         }
  
-        public void remove_onDevicePublicKey(wgssSTU.IReportHandlerEvents_onDevicePublicKeyEventHandler A_1)
+        public void remove_onDevicePublicKey(wgssSTU.IReportHandlerEvents_onDevicePublicKeyEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -368,7 +368,7 @@ namespace wgssSTU
                 while (index < numSinkHelpers)
                 {
                     wgssSTU.IReportHandlerEvents_SinkHelper sinkHelper = ((wgssSTU.IReportHandlerEvents_SinkHelper)m_aEventSinkHelpers[index]);
-                    if ((sinkHelper.m_onDevicePublicKeyDelegate != null) && (sinkHelper.m_onDevicePublicKeyDelegate.Equals(A_1)))
+                    if ((sinkHelper.m_onDevicePublicKeyDelegate != null) && (sinkHelper.m_onDevicePublicKeyDelegate.Equals(handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -388,7 +388,7 @@ namespace wgssSTU
         /// The decrypt handler is advised like the others. Each registration is its own connection
         /// with its own cookie.
         /// </summary>
-        public void add_onDecrypt(wgssSTU.IReportHandlerEvents_onDecryptEventHandler A_1)
+        public void add_onDecrypt(wgssSTU.IReportHandlerEvents_onDecryptEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -398,13 +398,13 @@ namespace wgssSTU
                 System.Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_onDecryptDelegate = A_1;
+                sinkHelper.m_onDecryptDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally { System.Threading.Monitor.Exit(this); }
         }
  
-        public void remove_onDecrypt(wgssSTU.IReportHandlerEvents_onDecryptEventHandler A_1)
+        public void remove_onDecrypt(wgssSTU.IReportHandlerEvents_onDecryptEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -415,7 +415,7 @@ namespace wgssSTU
                 while (index < numSinkHelpers)
                 {
                     wgssSTU.IReportHandlerEvents_SinkHelper sinkHelper = ((wgssSTU.IReportHandlerEvents_SinkHelper)m_aEventSinkHelpers[index]);
-                    if ((sinkHelper.m_onDecryptDelegate != null) && (sinkHelper.m_onDecryptDelegate.Equals(A_1)))
+                    if ((sinkHelper.m_onDecryptDelegate != null) && (sinkHelper.m_onDecryptDelegate.Equals(handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -432,12 +432,12 @@ namespace wgssSTU
         }
  
         /// <summary>
-        /// A_1 must implement IConnectionPointContainer, or the cast throws InvalidCastException
-        /// before any connection is made.
+        /// connectionPointContainer must implement IConnectionPointContainer, or the cast throws
+        /// InvalidCastException before any connection is made.
         /// </summary>
-        public IReportHandlerEvents_EventProvider(System.Object A_1)
+        public IReportHandlerEvents_EventProvider(System.Object connectionPointContainer)
         {
-            m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)A_1, false);
+            m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer, false);
         }
 
         public void Dispose()

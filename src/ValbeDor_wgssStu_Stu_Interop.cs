@@ -24,12 +24,12 @@ namespace wgssSTU
         /// </summary>
         public int m_dwCookie;
         
-        public void onReport(IReport A_1)
+        public void onReport(IReport report)
         {
             // A null delegate means this helper has no handler yet, so the report is dropped.
             if ((this.m_onReportDelegate != null))
             {
-                this.m_onReportDelegate(A_1);
+                this.m_onReportDelegate(report);
                 return;
             }
         }
@@ -154,12 +154,12 @@ namespace wgssSTU
         /// Only the container is stored here. Nothing is looked up or advised until the first
         /// handler is added.
         /// </summary>
-        public IInterfaceEvents_EventProvider(object A_1)
+        public IInterfaceEvents_EventProvider(object connectionPointContainer)
         {
             // The weak reference does not track resurrection, and the provider does not keep the
             // COM object alive. The cast throws here if the object does not implement
             // IConnectionPointContainer.
-            this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(A_1)), false);
+            this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(connectionPointContainer)), false);
             return;
         }
         
@@ -205,40 +205,40 @@ namespace wgssSTU
         /// </summary>
         public int m_dwCookie;
         
-        public void onPenData(IPenData A_1)
+        public void onPenData(IPenData penData)
         {
             // A null delegate means this helper serves a different event, or has not received its
             // handler yet.
             if ((this.m_onPenDataDelegate != null))
             {
-                this.m_onPenDataDelegate(A_1);
+                this.m_onPenDataDelegate(penData);
                 return;
             }
         }
         
-        public void onPenDataOption(IPenDataOption A_1)
+        public void onPenDataOption(IPenDataOption penDataOption)
         {
             if ((this.m_onPenDataOptionDelegate != null))
             {
-                this.m_onPenDataOptionDelegate(A_1);
+                this.m_onPenDataOptionDelegate(penDataOption);
                 return;
             }
         }
         
-        public void onPenDataEncrypted(IPenDataEncrypted A_1)
+        public void onPenDataEncrypted(IPenDataEncrypted penDataEncrypted)
         {
             if ((this.m_onPenDataEncryptedDelegate != null))
             {
-                this.m_onPenDataEncryptedDelegate(A_1);
+                this.m_onPenDataEncryptedDelegate(penDataEncrypted);
                 return;
             }
         }
         
-        public void onPenDataEncryptedOption(IPenDataEncryptedOption A_1)
+        public void onPenDataEncryptedOption(IPenDataEncryptedOption penDataEncryptedOption)
         {
             if ((this.m_onPenDataEncryptedOptionDelegate != null))
             {
-                this.m_onPenDataEncryptedOptionDelegate(A_1);
+                this.m_onPenDataEncryptedOptionDelegate(penDataEncryptedOption);
                 return;
             }
         }
@@ -246,47 +246,47 @@ namespace wgssSTU
         /// <summary>
         /// The array is handed to the handler as it arrived from COM, with no copy or check here.
         /// </summary>
-        public void onDevicePublicKey(System.Array A_1)
+        public void onDevicePublicKey(System.Array encryptedData)
         {
             if ((this.m_onDevicePublicKeyDelegate != null))
             {
-                this.m_onDevicePublicKeyDelegate(A_1);
+                this.m_onDevicePublicKeyDelegate(encryptedData);
                 return;
             }
         }
         
-        public void onDecrypt(IDecrypt A_1)
+        public void onDecrypt(IDecrypt decrypt)
         {
             if ((this.m_onDecryptDelegate != null))
             {
-                this.m_onDecryptDelegate(A_1);
+                this.m_onDecryptDelegate(decrypt);
                 return;
             }
         }
         
-        public void onPenDataTimeCountSequence(IPenDataTimeCountSequence A_1)
+        public void onPenDataTimeCountSequence(IPenDataTimeCountSequence timeCountData)
         {
             if ((this.m_onPenDataTimeCountSequenceDelegate != null))
             {
-                this.m_onPenDataTimeCountSequenceDelegate(A_1);
+                this.m_onPenDataTimeCountSequenceDelegate(timeCountData);
                 return;
             }
         }
         
-        public void onPenDataTimeCountSequenceEncrypted(IPenDataTimeCountSequenceEncrypted A_1)
+        public void onPenDataTimeCountSequenceEncrypted(IPenDataTimeCountSequenceEncrypted timeCountDataEncrypted)
         {
             if ((this.m_onPenDataTimeCountSequenceEncryptedDelegate != null))
             {
-                this.m_onPenDataTimeCountSequenceEncryptedDelegate(A_1);
+                this.m_onPenDataTimeCountSequenceEncryptedDelegate(timeCountDataEncrypted);
                 return;
             }
         }
         
-        public void onEncryptionStatus(IEncryptionStatus A_1)
+        public void onEncryptionStatus(IEncryptionStatus encryptionStatus)
         {
             if ((this.m_onEncryptionStatusDelegate != null))
             {
-                this.m_onEncryptionStatusDelegate(A_1);
+                this.m_onEncryptionStatusDelegate(encryptionStatus);
                 return;
             }
         }
@@ -839,9 +839,9 @@ namespace wgssSTU
         /// Only the container is stored here. The connection point is looked up on the first add of
         /// any event.
         /// </summary>
-        public IReportHandlerEvents2_EventProvider(object A_1)
+        public IReportHandlerEvents2_EventProvider(object connectionPointContainer)
         {
-            this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(A_1)), false);
+            this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(connectionPointContainer)), false);
             return;
         }
         
@@ -881,40 +881,40 @@ namespace wgssSTU
         /// </summary>
         public int m_dwCookie;
         
-        public void onPenData(IPenData A_1)
+        public void onPenData(IPenData penData)
         {
             // A null delegate means this helper serves a different event, so the callback is
             // dropped.
             if ((this.m_onPenDataDelegate != null))
             {
-                this.m_onPenDataDelegate(A_1);
+                this.m_onPenDataDelegate(penData);
                 return;
             }
         }
         
-        public void onPenDataOption(IPenDataOption A_1)
+        public void onPenDataOption(IPenDataOption penDataOption)
         {
             if ((this.m_onPenDataOptionDelegate != null))
             {
-                this.m_onPenDataOptionDelegate(A_1);
+                this.m_onPenDataOptionDelegate(penDataOption);
                 return;
             }
         }
         
-        public void onPenDataEncrypted(IPenDataEncrypted A_1)
+        public void onPenDataEncrypted(IPenDataEncrypted penDataEncrypted)
         {
             if ((this.m_onPenDataEncryptedDelegate != null))
             {
-                this.m_onPenDataEncryptedDelegate(A_1);
+                this.m_onPenDataEncryptedDelegate(penDataEncrypted);
                 return;
             }
         }
         
-        public void onPenDataEncryptedOption(IPenDataEncryptedOption A_1)
+        public void onPenDataEncryptedOption(IPenDataEncryptedOption penDataEncryptedOption)
         {
             if ((this.m_onPenDataEncryptedOptionDelegate != null))
             {
-                this.m_onPenDataEncryptedOptionDelegate(A_1);
+                this.m_onPenDataEncryptedOptionDelegate(penDataEncryptedOption);
                 return;
             }
         }
@@ -922,20 +922,20 @@ namespace wgssSTU
         /// <summary>
         /// The array is passed on as it arrived from COM.
         /// </summary>
-        public void onDevicePublicKey(System.Array A_1)
+        public void onDevicePublicKey(System.Array encryptedData)
         {
             if ((this.m_onDevicePublicKeyDelegate != null))
             {
-                this.m_onDevicePublicKeyDelegate(A_1);
+                this.m_onDevicePublicKeyDelegate(encryptedData);
                 return;
             }
         }
         
-        public void onDecrypt(IDecrypt A_1)
+        public void onDecrypt(IDecrypt decrypt)
         {
             if ((this.m_onDecryptDelegate != null))
             {
-                this.m_onDecryptDelegate(A_1);
+                this.m_onDecryptDelegate(decrypt);
                 return;
             }
         }
