@@ -131,8 +131,8 @@ namespace wgssSTU
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pICP = null;
             // IID of the outgoing interface whose connection point is requested. The bytes are in
             // System.Guid byte-array layout, so reordering them changes the Guid.
-            System.Guid IID_ITabletEvents2 = new System.Guid(new System.Byte[] { 0x65, 0x4D, 0x00, 0x20, 0x91, 0xE2, 0x63, 0x4B, 0x80, 0x62, 0x7E, 0x99, 0xEB, 0xD2, 0x1B, 0xDF });
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_ITabletEvents2, out pICP);
+            System.Guid IID_IReportHandlerEvents = new System.Guid(new System.Byte[] { 0x65, 0x4D, 0x00, 0x20, 0x91, 0xE2, 0x63, 0x4B, 0x80, 0x62, 0x7E, 0x99, 0xEB, 0xD2, 0x1B, 0xDF });
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_IReportHandlerEvents, out pICP);
             // The connection point and a fresh, empty sink list are set together. Later code
             // treats a null list as "no connection" on the remove side.
             m_ConnectionPoint = pICP;
