@@ -50,6 +50,6 @@ namespace wgssSTU
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [DispId(7940)]
-        public virtual extern string diagnosticInformation([In] uint flag = ((uint)(0)));
+        public virtual extern string diagnosticInformation([In] uint flag = 0);
     }
 }

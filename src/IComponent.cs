@@ -49,6 +49,6 @@ namespace wgssSTU
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [DispId(7940)]
-        string diagnosticInformation([In()] uint flag = ((uint)(0)));
+        string diagnosticInformation([In()] uint flag = 0);
     }
 }

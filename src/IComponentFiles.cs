@@ -31,14 +31,14 @@ namespace wgssSTU
         /// <summary>
         /// Returns the IComponentFiles element specified by the index.
         /// </summary>
-        [DispId((int)(0))]
+        [DispId(0)]
         IComponentFile this[[MarshalAs(UnmanagedType.Struct)] [In()] object index]
         {
             // DispId 0 makes this the default member, so late-bound callers can write files(i).
             // The index travels as a VARIANT, so the native side decides which types it accepts.
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             [return: MarshalAs(UnmanagedType.Interface)]
-            [DispId((int)(0))]
+            [DispId(0)]
             get;
         }
         

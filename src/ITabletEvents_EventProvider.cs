@@ -33,7 +33,7 @@ namespace wgssSTU
             IConnectionPointContainer connectionPointContainer = (IConnectionPointContainer)m_wkConnectionPointContainer.Target;
             connectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
 
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
 
             // A fresh list is made each time the connection point is opened, because the last
             // remove discarded the previous one.
@@ -92,8 +92,7 @@ namespace wgssSTU
                         {
                             // Delegate equality compares target and method, so a new delegate over
                             // the same object and method still matches.
-                            bool equals = eventSink.m_onGetReportExceptionDelegate.Equals(handler);
-                            if (equals)
+                            if (eventSink.m_onGetReportExceptionDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
 
@@ -159,8 +158,7 @@ namespace wgssSTU
                         // Only sinks added through add_onUnhandledReportData have this field set.
                         if (null != eventSink.m_onUnhandledReportDataDelegate)
                         {
-                            bool equals = eventSink.m_onUnhandledReportDataDelegate.Equals(handler);
-                            if (equals)
+                            if (eventSink.m_onUnhandledReportDataDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
 
@@ -220,8 +218,7 @@ namespace wgssSTU
                         wgssSTU.ITabletEvents_SinkHelper eventSink = (wgssSTU.ITabletEvents_SinkHelper)(m_aEventSinkHelpers[i]);
                         if (null != eventSink.m_onPenDataDelegate)
                         {
-                            bool equals = eventSink.m_onPenDataDelegate.Equals(handler);
-                            if (equals)
+                            if (eventSink.m_onPenDataDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
 
@@ -282,8 +279,7 @@ namespace wgssSTU
                         wgssSTU.ITabletEvents_SinkHelper eventSink = (wgssSTU.ITabletEvents_SinkHelper)(m_aEventSinkHelpers[i]);
                         if (null != eventSink.m_onPenDataOptionDelegate)
                         {
-                            bool equals = eventSink.m_onPenDataOptionDelegate.Equals(handler);
-                            if (equals)
+                            if (eventSink.m_onPenDataOptionDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
 
@@ -342,8 +338,7 @@ namespace wgssSTU
                         wgssSTU.ITabletEvents_SinkHelper eventSink = (wgssSTU.ITabletEvents_SinkHelper)(m_aEventSinkHelpers[i]);
                         if (null != eventSink.m_onPenDataEncryptedDelegate)
                         {
-                            bool equals = eventSink.m_onPenDataEncryptedDelegate.Equals(handler);
-                            if (equals)
+                            if (eventSink.m_onPenDataEncryptedDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
 
@@ -404,8 +399,7 @@ namespace wgssSTU
                         wgssSTU.ITabletEvents_SinkHelper eventSink = (wgssSTU.ITabletEvents_SinkHelper)(m_aEventSinkHelpers[i]);
                         if (null != eventSink.m_onPenDataEncryptedOptionDelegate)
                         {
-                            bool equals = eventSink.m_onPenDataEncryptedOptionDelegate.Equals(handler);
-                            if (equals)
+                            if (eventSink.m_onPenDataEncryptedOptionDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
 
@@ -465,8 +459,7 @@ namespace wgssSTU
                         wgssSTU.ITabletEvents_SinkHelper eventSink = (wgssSTU.ITabletEvents_SinkHelper)(m_aEventSinkHelpers[i]);
                         if (null != eventSink.m_onDevicePublicKeyDelegate)
                         {
-                            bool equals = eventSink.m_onDevicePublicKeyDelegate.Equals(handler);
-                            if (equals)
+                            if (eventSink.m_onDevicePublicKeyDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
 

@@ -69,7 +69,7 @@ namespace wgssSTU
             // throws.
             System.Guid TempIID = new System.Guid(new byte[] { 238, 161, 0, 32, 11, 143, 39, 64, 184, 78, 168, 23, 41, 80, 207, 12 });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref TempIID, out TempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(TempConnectionPoint));
+            this.m_ConnectionPoint = TempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
             return;
         }
@@ -337,7 +337,7 @@ namespace wgssSTU
             // collected, Target is null and the lookup below throws.
             System.Guid TempIID = new System.Guid(new byte[] { 95, 89, 0, 32, 22, 77, 136, 73, 141, 55, 159, 228, 96, 132, 226, 111 });
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref TempIID, out TempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(TempConnectionPoint));
+            this.m_ConnectionPoint = TempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
             return;
         }
