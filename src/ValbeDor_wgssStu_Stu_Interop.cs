@@ -63,13 +63,13 @@ namespace wgssSTU
         
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint TempConnectionPoint = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             // Interface ID of the event interface this provider subscribes to. The container is
             // held only weakly: if it has been collected, Target is null and the call below
             // throws.
-            System.Guid TempIID = new System.Guid(new byte[] { 238, 161, 0, 32, 11, 143, 39, 64, 184, 78, 168, 23, 41, 80, 207, 12 });
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref TempIID, out TempConnectionPoint);
-            this.m_ConnectionPoint = TempConnectionPoint;
+            System.Guid eventsInterfaceId = new System.Guid(new byte[] { 238, 161, 0, 32, 11, 143, 39, 64, 184, 78, 168, 23, 41, 80, 207, 12 });
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref eventsInterfaceId, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
             return;
         }
@@ -88,18 +88,18 @@ namespace wgssSTU
                     {
                         this.Init();
                     }
-                    IInterfaceEvents_SinkHelper TempSinkHelper = new IInterfaceEvents_SinkHelper();
-                    int TempCookie = 0;
+                    IInterfaceEvents_SinkHelper sinkHelper = new IInterfaceEvents_SinkHelper();
+                    int cookie = 0;
                     // Each add gets its own helper and its own Advise call. The connection point
                     // delivers every event to every helper, and a helper forwards only the single
                     // delegate stored on it.
-                    this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
-                    TempSinkHelper.m_dwCookie = TempCookie;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
                     // The delegate is stored only after Advise returns. A callback that arrives in
                     // between finds it null and is dropped by the helper's null check. If Advise
                     // throws, the helper is never added to the list.
-                    TempSinkHelper.m_onReportDelegate = value;
-                    this.m_aEventSinkHelpers.Add(TempSinkHelper);
+                    sinkHelper.m_onReportDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 return;
             }
@@ -114,28 +114,28 @@ namespace wgssSTU
                     {
                         // The count is taken before RemoveAt. A value of 1 means the helper being
                         // removed is the last one, so the list is empty afterwards.
-                        int TempCount = this.m_aEventSinkHelpers.Count;
-                        for (int TempIndex = 0; (TempIndex < TempCount); TempIndex = (TempIndex + 1))
+                        int count = this.m_aEventSinkHelpers.Count;
+                        for (int index = 0; (index < count); index = (index + 1))
                         {
-                            IInterfaceEvents_SinkHelper TempSinkHelper = ((IInterfaceEvents_SinkHelper)(this.m_aEventSinkHelpers[TempIndex]));
+                            IInterfaceEvents_SinkHelper sinkHelper = ((IInterfaceEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             // Delegate Equals compares the target and the method. A new delegate
                             // built over the same method and target therefore removes the earlier
                             // subscription.
-                            if (((TempSinkHelper.m_onReportDelegate != null) 
-                                        && TempSinkHelper.m_onReportDelegate.Equals(value)))
+                            if (((sinkHelper.m_onReportDelegate != null) 
+                                        && sinkHelper.m_onReportDelegate.Equals(value)))
                             {
                                 // Only the first matching helper is removed. A delegate added
                                 // twice has to be removed twice. The break right after keeps the
                                 // loop from reading indexes shifted by RemoveAt.
-                                this.m_aEventSinkHelpers.RemoveAt(TempIndex);
+                                this.m_aEventSinkHelpers.RemoveAt(index);
                                 // The cookie from Advise identifies this helper's subscription.
                                 // Without Unadvise the connection point would keep calling the
                                 // helper.
-                                this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // With no helpers left, the connection point is released and both
                                 // fields are cleared. The next add then runs Init again and looks
                                 // up a fresh connection point.
-                                if ((TempCount <= 1))
+                                if ((count <= 1))
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -332,12 +332,12 @@ namespace wgssSTU
         
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint TempConnectionPoint = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             // Interface ID of the second report-handler event interface. If the container has been
             // collected, Target is null and the lookup below throws.
-            System.Guid TempIID = new System.Guid(new byte[] { 95, 89, 0, 32, 22, 77, 136, 73, 141, 55, 159, 228, 96, 132, 226, 111 });
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref TempIID, out TempConnectionPoint);
-            this.m_ConnectionPoint = TempConnectionPoint;
+            System.Guid eventsInterfaceId = new System.Guid(new byte[] { 95, 89, 0, 32, 22, 77, 136, 73, 141, 55, 159, 228, 96, 132, 226, 111 });
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref eventsInterfaceId, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
             return;
         }
@@ -352,15 +352,15 @@ namespace wgssSTU
                     {
                         this.Init();
                     }
-                    IReportHandlerEvents2_SinkHelper TempSinkHelper = new IReportHandlerEvents2_SinkHelper();
-                    int TempCookie = 0;
+                    IReportHandlerEvents2_SinkHelper sinkHelper = new IReportHandlerEvents2_SinkHelper();
+                    int cookie = 0;
                     // Each handler gets its own helper and its own advise, so every helper
                     // receives every event type.
-                    this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
-                    TempSinkHelper.m_dwCookie = TempCookie;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
                     // Set after Advise, so a callback that arrives before this line is dropped.
-                    TempSinkHelper.m_onPenDataDelegate = value;
-                    this.m_aEventSinkHelpers.Add(TempSinkHelper);
+                    sinkHelper.m_onPenDataDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 return;
             }
@@ -374,16 +374,16 @@ namespace wgssSTU
                         // covers the helpers of every event, not only the onPenData ones. The
                         // connection point is released only when the last handler of any event is
                         // removed.
-                        int TempCount = this.m_aEventSinkHelpers.Count;
-                        for (int TempIndex = 0; (TempIndex < TempCount); TempIndex = (TempIndex + 1))
+                        int count = this.m_aEventSinkHelpers.Count;
+                        for (int index = 0; (index < count); index = (index + 1))
                         {
-                            IReportHandlerEvents2_SinkHelper TempSinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempIndex]));
-                            if (((TempSinkHelper.m_onPenDataDelegate != null) 
-                                        && TempSinkHelper.m_onPenDataDelegate.Equals(value)))
+                            IReportHandlerEvents2_SinkHelper sinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            if (((sinkHelper.m_onPenDataDelegate != null) 
+                                        && sinkHelper.m_onPenDataDelegate.Equals(value)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(TempIndex);
-                                this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
-                                if ((TempCount <= 1))
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((count <= 1))
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -412,12 +412,12 @@ namespace wgssSTU
                     {
                         this.Init();
                     }
-                    IReportHandlerEvents2_SinkHelper TempSinkHelper = new IReportHandlerEvents2_SinkHelper();
-                    int TempCookie = 0;
-                    this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
-                    TempSinkHelper.m_dwCookie = TempCookie;
-                    TempSinkHelper.m_onPenDataOptionDelegate = value;
-                    this.m_aEventSinkHelpers.Add(TempSinkHelper);
+                    IReportHandlerEvents2_SinkHelper sinkHelper = new IReportHandlerEvents2_SinkHelper();
+                    int cookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_onPenDataOptionDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 return;
             }
@@ -428,16 +428,16 @@ namespace wgssSTU
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         // Counts helpers of all events, not only onPenDataOption ones.
-                        int TempCount = this.m_aEventSinkHelpers.Count;
-                        for (int TempIndex = 0; (TempIndex < TempCount); TempIndex = (TempIndex + 1))
+                        int count = this.m_aEventSinkHelpers.Count;
+                        for (int index = 0; (index < count); index = (index + 1))
                         {
-                            IReportHandlerEvents2_SinkHelper TempSinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempIndex]));
-                            if (((TempSinkHelper.m_onPenDataOptionDelegate != null) 
-                                        && TempSinkHelper.m_onPenDataOptionDelegate.Equals(value)))
+                            IReportHandlerEvents2_SinkHelper sinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            if (((sinkHelper.m_onPenDataOptionDelegate != null) 
+                                        && sinkHelper.m_onPenDataOptionDelegate.Equals(value)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(TempIndex);
-                                this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
-                                if ((TempCount <= 1))
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((count <= 1))
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -466,12 +466,12 @@ namespace wgssSTU
                     {
                         this.Init();
                     }
-                    IReportHandlerEvents2_SinkHelper TempSinkHelper = new IReportHandlerEvents2_SinkHelper();
-                    int TempCookie = 0;
-                    this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
-                    TempSinkHelper.m_dwCookie = TempCookie;
-                    TempSinkHelper.m_onPenDataEncryptedDelegate = value;
-                    this.m_aEventSinkHelpers.Add(TempSinkHelper);
+                    IReportHandlerEvents2_SinkHelper sinkHelper = new IReportHandlerEvents2_SinkHelper();
+                    int cookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_onPenDataEncryptedDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 return;
             }
@@ -483,16 +483,16 @@ namespace wgssSTU
                     {
                         // Counts helpers of all events. A value of 1 means this removal empties
                         // the list.
-                        int TempCount = this.m_aEventSinkHelpers.Count;
-                        for (int TempIndex = 0; (TempIndex < TempCount); TempIndex = (TempIndex + 1))
+                        int count = this.m_aEventSinkHelpers.Count;
+                        for (int index = 0; (index < count); index = (index + 1))
                         {
-                            IReportHandlerEvents2_SinkHelper TempSinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempIndex]));
-                            if (((TempSinkHelper.m_onPenDataEncryptedDelegate != null) 
-                                        && TempSinkHelper.m_onPenDataEncryptedDelegate.Equals(value)))
+                            IReportHandlerEvents2_SinkHelper sinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            if (((sinkHelper.m_onPenDataEncryptedDelegate != null) 
+                                        && sinkHelper.m_onPenDataEncryptedDelegate.Equals(value)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(TempIndex);
-                                this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
-                                if ((TempCount <= 1))
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((count <= 1))
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -521,12 +521,12 @@ namespace wgssSTU
                     {
                         this.Init();
                     }
-                    IReportHandlerEvents2_SinkHelper TempSinkHelper = new IReportHandlerEvents2_SinkHelper();
-                    int TempCookie = 0;
-                    this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
-                    TempSinkHelper.m_dwCookie = TempCookie;
-                    TempSinkHelper.m_onPenDataEncryptedOptionDelegate = value;
-                    this.m_aEventSinkHelpers.Add(TempSinkHelper);
+                    IReportHandlerEvents2_SinkHelper sinkHelper = new IReportHandlerEvents2_SinkHelper();
+                    int cookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_onPenDataEncryptedOptionDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 return;
             }
@@ -538,16 +538,16 @@ namespace wgssSTU
                     {
                         // Counts helpers of all events, so removing the last handler of this one
                         // event does not release the connection point while others remain.
-                        int TempCount = this.m_aEventSinkHelpers.Count;
-                        for (int TempIndex = 0; (TempIndex < TempCount); TempIndex = (TempIndex + 1))
+                        int count = this.m_aEventSinkHelpers.Count;
+                        for (int index = 0; (index < count); index = (index + 1))
                         {
-                            IReportHandlerEvents2_SinkHelper TempSinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempIndex]));
-                            if (((TempSinkHelper.m_onPenDataEncryptedOptionDelegate != null) 
-                                        && TempSinkHelper.m_onPenDataEncryptedOptionDelegate.Equals(value)))
+                            IReportHandlerEvents2_SinkHelper sinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            if (((sinkHelper.m_onPenDataEncryptedOptionDelegate != null) 
+                                        && sinkHelper.m_onPenDataEncryptedOptionDelegate.Equals(value)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(TempIndex);
-                                this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
-                                if ((TempCount <= 1))
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((count <= 1))
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -576,12 +576,12 @@ namespace wgssSTU
                     {
                         this.Init();
                     }
-                    IReportHandlerEvents2_SinkHelper TempSinkHelper = new IReportHandlerEvents2_SinkHelper();
-                    int TempCookie = 0;
-                    this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
-                    TempSinkHelper.m_dwCookie = TempCookie;
-                    TempSinkHelper.m_onDevicePublicKeyDelegate = value;
-                    this.m_aEventSinkHelpers.Add(TempSinkHelper);
+                    IReportHandlerEvents2_SinkHelper sinkHelper = new IReportHandlerEvents2_SinkHelper();
+                    int cookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_onDevicePublicKeyDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 return;
             }
@@ -592,16 +592,16 @@ namespace wgssSTU
                     if ((this.m_aEventSinkHelpers != null))
                     {
                         // Counts helpers of all events. Only the first matching helper is removed.
-                        int TempCount = this.m_aEventSinkHelpers.Count;
-                        for (int TempIndex = 0; (TempIndex < TempCount); TempIndex = (TempIndex + 1))
+                        int count = this.m_aEventSinkHelpers.Count;
+                        for (int index = 0; (index < count); index = (index + 1))
                         {
-                            IReportHandlerEvents2_SinkHelper TempSinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempIndex]));
-                            if (((TempSinkHelper.m_onDevicePublicKeyDelegate != null) 
-                                        && TempSinkHelper.m_onDevicePublicKeyDelegate.Equals(value)))
+                            IReportHandlerEvents2_SinkHelper sinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            if (((sinkHelper.m_onDevicePublicKeyDelegate != null) 
+                                        && sinkHelper.m_onDevicePublicKeyDelegate.Equals(value)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(TempIndex);
-                                this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
-                                if ((TempCount <= 1))
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((count <= 1))
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -629,12 +629,12 @@ namespace wgssSTU
                     {
                         this.Init();
                     }
-                    IReportHandlerEvents2_SinkHelper TempSinkHelper = new IReportHandlerEvents2_SinkHelper();
-                    int TempCookie = 0;
-                    this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
-                    TempSinkHelper.m_dwCookie = TempCookie;
-                    TempSinkHelper.m_onDecryptDelegate = value;
-                    this.m_aEventSinkHelpers.Add(TempSinkHelper);
+                    IReportHandlerEvents2_SinkHelper sinkHelper = new IReportHandlerEvents2_SinkHelper();
+                    int cookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_onDecryptDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 return;
             }
@@ -646,16 +646,16 @@ namespace wgssSTU
                     {
                         // Counts helpers of all events. A value of 1 means this removal empties
                         // the list.
-                        int TempCount = this.m_aEventSinkHelpers.Count;
-                        for (int TempIndex = 0; (TempIndex < TempCount); TempIndex = (TempIndex + 1))
+                        int count = this.m_aEventSinkHelpers.Count;
+                        for (int index = 0; (index < count); index = (index + 1))
                         {
-                            IReportHandlerEvents2_SinkHelper TempSinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempIndex]));
-                            if (((TempSinkHelper.m_onDecryptDelegate != null) 
-                                        && TempSinkHelper.m_onDecryptDelegate.Equals(value)))
+                            IReportHandlerEvents2_SinkHelper sinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            if (((sinkHelper.m_onDecryptDelegate != null) 
+                                        && sinkHelper.m_onDecryptDelegate.Equals(value)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(TempIndex);
-                                this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
-                                if ((TempCount <= 1))
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((count <= 1))
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -684,12 +684,12 @@ namespace wgssSTU
                     {
                         this.Init();
                     }
-                    IReportHandlerEvents2_SinkHelper TempSinkHelper = new IReportHandlerEvents2_SinkHelper();
-                    int TempCookie = 0;
-                    this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
-                    TempSinkHelper.m_dwCookie = TempCookie;
-                    TempSinkHelper.m_onPenDataTimeCountSequenceDelegate = value;
-                    this.m_aEventSinkHelpers.Add(TempSinkHelper);
+                    IReportHandlerEvents2_SinkHelper sinkHelper = new IReportHandlerEvents2_SinkHelper();
+                    int cookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_onPenDataTimeCountSequenceDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 return;
             }
@@ -701,16 +701,16 @@ namespace wgssSTU
                     {
                         // Counts helpers of all events. A value of 1 means this removal empties
                         // the list.
-                        int TempCount = this.m_aEventSinkHelpers.Count;
-                        for (int TempIndex = 0; (TempIndex < TempCount); TempIndex = (TempIndex + 1))
+                        int count = this.m_aEventSinkHelpers.Count;
+                        for (int index = 0; (index < count); index = (index + 1))
                         {
-                            IReportHandlerEvents2_SinkHelper TempSinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempIndex]));
-                            if (((TempSinkHelper.m_onPenDataTimeCountSequenceDelegate != null) 
-                                        && TempSinkHelper.m_onPenDataTimeCountSequenceDelegate.Equals(value)))
+                            IReportHandlerEvents2_SinkHelper sinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            if (((sinkHelper.m_onPenDataTimeCountSequenceDelegate != null) 
+                                        && sinkHelper.m_onPenDataTimeCountSequenceDelegate.Equals(value)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(TempIndex);
-                                this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
-                                if ((TempCount <= 1))
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((count <= 1))
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -739,12 +739,12 @@ namespace wgssSTU
                     {
                         this.Init();
                     }
-                    IReportHandlerEvents2_SinkHelper TempSinkHelper = new IReportHandlerEvents2_SinkHelper();
-                    int TempCookie = 0;
-                    this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
-                    TempSinkHelper.m_dwCookie = TempCookie;
-                    TempSinkHelper.m_onPenDataTimeCountSequenceEncryptedDelegate = value;
-                    this.m_aEventSinkHelpers.Add(TempSinkHelper);
+                    IReportHandlerEvents2_SinkHelper sinkHelper = new IReportHandlerEvents2_SinkHelper();
+                    int cookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_onPenDataTimeCountSequenceEncryptedDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 return;
             }
@@ -756,16 +756,16 @@ namespace wgssSTU
                     {
                         // Counts helpers of all events. A value of 1 means this removal empties
                         // the list.
-                        int TempCount = this.m_aEventSinkHelpers.Count;
-                        for (int TempIndex = 0; (TempIndex < TempCount); TempIndex = (TempIndex + 1))
+                        int count = this.m_aEventSinkHelpers.Count;
+                        for (int index = 0; (index < count); index = (index + 1))
                         {
-                            IReportHandlerEvents2_SinkHelper TempSinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempIndex]));
-                            if (((TempSinkHelper.m_onPenDataTimeCountSequenceEncryptedDelegate != null) 
-                                        && TempSinkHelper.m_onPenDataTimeCountSequenceEncryptedDelegate.Equals(value)))
+                            IReportHandlerEvents2_SinkHelper sinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            if (((sinkHelper.m_onPenDataTimeCountSequenceEncryptedDelegate != null) 
+                                        && sinkHelper.m_onPenDataTimeCountSequenceEncryptedDelegate.Equals(value)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(TempIndex);
-                                this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
-                                if ((TempCount <= 1))
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((count <= 1))
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
@@ -794,12 +794,12 @@ namespace wgssSTU
                     {
                         this.Init();
                     }
-                    IReportHandlerEvents2_SinkHelper TempSinkHelper = new IReportHandlerEvents2_SinkHelper();
-                    int TempCookie = 0;
-                    this.m_ConnectionPoint.Advise(TempSinkHelper, out TempCookie);
-                    TempSinkHelper.m_dwCookie = TempCookie;
-                    TempSinkHelper.m_onEncryptionStatusDelegate = value;
-                    this.m_aEventSinkHelpers.Add(TempSinkHelper);
+                    IReportHandlerEvents2_SinkHelper sinkHelper = new IReportHandlerEvents2_SinkHelper();
+                    int cookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_onEncryptionStatusDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 return;
             }
@@ -811,16 +811,16 @@ namespace wgssSTU
                     {
                         // Counts helpers of all events. A value of 1 means this removal empties
                         // the list.
-                        int TempCount = this.m_aEventSinkHelpers.Count;
-                        for (int TempIndex = 0; (TempIndex < TempCount); TempIndex = (TempIndex + 1))
+                        int count = this.m_aEventSinkHelpers.Count;
+                        for (int index = 0; (index < count); index = (index + 1))
                         {
-                            IReportHandlerEvents2_SinkHelper TempSinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[TempIndex]));
-                            if (((TempSinkHelper.m_onEncryptionStatusDelegate != null) 
-                                        && TempSinkHelper.m_onEncryptionStatusDelegate.Equals(value)))
+                            IReportHandlerEvents2_SinkHelper sinkHelper = ((IReportHandlerEvents2_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            if (((sinkHelper.m_onEncryptionStatusDelegate != null) 
+                                        && sinkHelper.m_onEncryptionStatusDelegate.Equals(value)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt(TempIndex);
-                                this.m_ConnectionPoint.Unadvise(TempSinkHelper.m_dwCookie);
-                                if ((TempCount <= 1))
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((count <= 1))
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;
